@@ -16,6 +16,7 @@ using brarenia.Licensing;
 using brarenia.tools.docuvita;
 using log4net;
 using ServiceStack.Text;
+using Config = brarenia.LinkToMail.Lib.Config;
 using System.Configuration;
 using System.Linq;
 using System.Security.Principal;
@@ -286,7 +287,7 @@ namespace brarenia.LinkToMail.Gui
 
             string exePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-            ic.AddImage(Image.FromFile(exePath + "\\Empty.png"), "Empty");
+            ic.AddImage(Image.FromFile(Path.Combine(exePath, "Empty.png")), "Empty");
 
 
             RepositoryItemImageComboBox rim = new RepositoryItemImageComboBox();
@@ -1367,6 +1368,7 @@ namespace brarenia.LinkToMail.Gui
             // ribbonStatusBar
             // 
             this.ribbonStatusBar.Location = new System.Drawing.Point(0, 617);
+            this.ribbonStatusBar.ItemLinks.Add(this.barStaticItem1);
             this.ribbonStatusBar.Name = "ribbonStatusBar";
             this.ribbonStatusBar.Ribbon = this.ribbon;
             this.ribbonStatusBar.Size = new System.Drawing.Size(928, 21);
