@@ -272,7 +272,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonPageGroup()
         {
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+            var panel = new FlowLayoutPanel { Location = new Point(6, 18), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
             Box.Controls.Add(panel);
             ItemLinks = new BarItemLinkCollection(panel);
         }
