@@ -952,7 +952,7 @@ namespace brarenia.LinkToMail.Gui
                         HighlightRow(linkedId);
                     }
                 }
-                dgvEmails.Update();
+                dgvEmails.Refresh();
                 mut.ReleaseMutex();
             }
             catch (Exception exc)
