@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.IO.MemoryMappedFiles;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using brarenia.LinkToMail.Contract;
+using brarenia.LinkToMail.Gui.Properties;
+using brarenia.LinkToMail.Lib;
+using brarenia.tools.docuvita;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors.Repository;
+using ServiceStack.Text;
+using Xunit;
+using Config = brarenia.LinkToMail.Lib.Config;
+using static Link2Mail.Tests.Harness;
+
+namespace Link2Mail.Tests
+{
+    /// <summary>The jobs of Link2Mail, each through the main window as the program makes it behind the licence check.</summary>
+    public class JobTests
+    {
+        private static readonly string ConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "brarenia.Link2Mail.config");
+
+        private static RibbonPageGroup Konfiguration => Get<RibbonPageGroup>(Window, "ribConfiguration");
+        private static DataGridView Workspaces => Get<DataGridView>(Window, "dgvWorkspaceObjects");
+        private static DataGridView Emails => Get<DataGridView>(Window, "dgvEmails");
+
+        private static IEnumerable<object> Column(DataGridView grid, int column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[column].Value).ToList();
+        }
+
+        private static Action<Form> Login(string user, string password)
+        {
+            return dialog =>
+            {
+                Find<TextBox>(dialog, "txtUsername").Text = user;
+                Find<TextBox>(dialog, "txtPassword").Text = password;
+                dialog.AcceptButton.PerformClick();
+            };
+        }
+
+        private static void Search(object type, string term)
+        {
+            Get<BarEditItem>(Window, "cobWorkspaceObjects").EditValue = type;
+            Get<BarEditItem>(Window, "txtSearchValue").EditValue = term;
+        }
+
+        /// <summary>The add-in's side: it writes createLink.lst while holding the mutex, and keeps the mutex.</summary>
+        private static Mutex HandOver(params brareniaMailItem[] mails)
+        {
+            var file = ((string)Call(Window, "CreateInitFileName")).Replace("startup.temp", "createLink.lst");
+            var mutex = new Mutex(false, "brarenia.Link2Mail");
+            mutex.WaitOne();
+            File.WriteAllText(file, JsonSerializer.SerializeToString(mails.ToList()));
+            mutex.ReleaseMutex();
+            Assert.True(WaitFor(() => !File.Exists(file) && Column(Emails, 4).Count() == mails.Length));
+            return mutex;
+        }
+
+        private static void KeepConfiguration(Action job)
+        {
+            var original = File.ReadAllBytes(ConfigPath);
+            try { job(); } finally { File.WriteAllBytes(ConfigPath, original); }
+        }
+
+        [Fact]
+        public void Job01_LicenceCheckRefuses()
+        {
+            Assert.False((bool)Call(Window, "CheckLicense"));
+            Assert.Equal("", Settings.Default.ActivationKey);
+        }
+
+        [Fact]
+        public void Job02_StartupLoadsConfigurationLogsInAndFillsTheTypeCombo()
+        {
+            Assert.Equal(30, Get<Config>(Window, "config").EMailObjectId);
+            Assert.Equal(new[] { "brarenia.Link2Mail", "brarenia.Link2Mail" }, new[] { Get<string>(Window, "mmFile"), Get<string>(Window, "mutexName") });
+            Assert.True(Konfiguration.Visible);
+            var types = ((RepositoryItemImageComboBox)Get<BarEditItem>(Window, "cobWorkspaceObjects").Edit).Items;
+            Assert.Equal(new[] { "Suchen (Arbeitsmappen)", "Akte", "Projekt" }, types.Select(t => t.Description));
+            Assert.Equal(new object[] { 0, 10, 11 }, types.Select(t => t.Value));
+            Assert.Equal(new[] { 0, 1, 2 }, types.Select(t => t.ImageIndex));
+            Assert.Equal(3, All(Window).OfType<ComboBox>().Single().Items.Count);
+            Assert.StartsWith("Version: ", Get<BarStaticItem>(Window, "barStaticItem1").Caption);
+            Assert.True(File.Exists((string)Call(Window, "CreateInitFileName")));
+        }
+
+        [Fact]
+        public void Job03_LoginDialogLogsInWithWhatWasTyped_AdminsSeeKonfiguration_CancelChangesNothing()
+        {
+            Assert.Equal(new[] { "Anmeldung am docuvita Server" }, Answer(() => Click("Anmelden"), Login("bert", "bert1")));
+            Assert.False(Konfiguration.Visible);
+            var session = Get<Docuvita>(Window, "dv");
+            Assert.NotNull(session.GetWorkspaceObjectTypes());
+
+            Answer(() => Click("Anmelden"), dialog => dialog.CancelButton.PerformClick());
+            Assert.Same(session, Get<Docuvita>(Window, "dv"));
+
+            Answer(() => Click("Anmelden"), Login("anna", "geheim"));
+            Assert.True(Konfiguration.Visible);
+        }
+
+        [Fact]
+        public void Job03_WrongPasswordShowsTheErrorAndGivesNoSession()
+        {
+            var titles = Answer(() => Click("Anmelden"), Login("anna", "falsch"));
+
+            Assert.Equal(new[] { "Anmeldung am docuvita Server", "Fehler bei der docuvita Anmeldung", "Fehler beim Laden der Arbeismappenelemente" }, titles);
+            Assert.Throws<InvalidOperationException>(() => Get<Docuvita>(Window, "dv").GetWorkspaceObjectTypes());
+        }
+
+        [Fact]
+        public void Job04_LogOutEmptiesTheListAndTheComboAndHidesKonfiguration()
+        {
+            Window.InitDocuvita("anna", "geheim");
+            Search(0, "Meier");
+            Assert.NotEmpty(Column(Workspaces, 1));
+
+            Assert.Equal(new[] { "Erfolgreich abgemeldet." }, Answer(() => Click("Abmelden")));
+
+            Assert.Empty(Column(Workspaces, 1));
+            Assert.Empty(((RepositoryItemImageComboBox)Get<BarEditItem>(Window, "cobWorkspaceObjects").Edit).Items);
+            Assert.False(Konfiguration.Visible);
+        }
+
+        [Fact]
+        public void Job05_SearchInOneTypeOrAllTypes_ErgaenzenKeepsEarlierHits_EmptyTermOnlySetsStatus()
+        {
+            Window.InitDocuvita("anna", "geheim");
+            var ergaenzen = Get<BarCheckItem>(Window, "cheAddWorkspaceObjects");
+            ergaenzen.Checked = false;
+
+            Search(10, "Schulz");
+            Assert.Equal(new object[] { 101 }, Column(Workspaces, 2));
+            Search(10, "Meier");
+            Assert.Equal(new object[] { 100 }, Column(Workspaces, 2));
+
+            ergaenzen.Checked = true;
+            Search(0, "Schulz");
+            Search(0, "meier");
+            Assert.Equal(new object[] { 100, 101, 100, 110 }, Column(Workspaces, 2));
+
+            ergaenzen.Checked = false;
+            Search(0, "");
+            Assert.Equal("Es wurde kein Suchbegriff eingetragen", Get<BarStaticItem>(Window, "barStaticItem1").Caption);
+            Assert.Equal(4, Column(Workspaces, 2).Count());
+        }
+
+        [Fact]
+        public void Job06_MailsHandedOverByTheAddInAppearInTheGrid()
+        {
+            using (HandOver(new brareniaMailItem { Subject = "Angebot", UniqueId = "<a@x>" }, new brareniaMailItem { Subject = "Rechnung", UniqueId = "<b@x>" }))
+            {
+                Assert.Equal(new object[] { "Angebot", "Rechnung" }, Column(Emails, 1));
+            }
+        }
+
+        [Fact]
+        public void Job07_LinkSetsRelationsColoursRowsAndTellsTheAddIn()
+        {
+            WriteRepository();
+            Window.InitDocuvita("anna", "geheim");
+            Get<BarCheckItem>(Window, "cheAddWorkspaceObjects").Checked = false;
+            Search(0, "Meier");
+            foreach (DataGridViewRow row in Workspaces.Rows)
+                row.Cells[0].Value = true;
+            using (HandOver(
+                new brareniaMailItem { CreateLink = true, Subject = "Angebot", UniqueId = "<a@x>" },
+                new brareniaMailItem { CreateLink = true, Subject = "Rechnung", Sender = "b@x", SendDate = new DateTime(2026, 12, 2, 11, 30, 0), UniqueId = "<b@x>" },
+                new brareniaMailItem { CreateLink = true, Subject = "Unbekannt", Sender = "c@x", SendDate = new DateTime(2026, 12, 3), UniqueId = "<c@x>" }))
+            {
+                Click("Verknüpfen");
+            }
+
+            var relations = JsonSerializer.DeserializeFromString<DvRepository>(File.ReadAllText(Repository)).Relations;
+            Assert.Equal(new[] { 110, 200 }, relations.Keys.OrderBy(k => k));
+            Assert.All(relations.Values, linked => Assert.Equal(new[] { 300, 301 }, linked));
+            Assert.Equal(new[] { Color.LightGreen, Color.LightGreen, Color.Red }, Emails.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
+            using (var map = MemoryMappedFile.OpenExisting("brarenia.Link2Mail.Update"))
+            using (var reader = new BinaryReader(map.CreateViewStream()))
+            {
+                var update = JsonSerializer.DeserializeFromString<List<brareniaMailItem>>(reader.ReadString());
+                Assert.Equal(new[] { "<a@x>", "<b@x>" }, update.Select(m => m.UniqueId).Distinct());
+                Assert.Equal(new[] { 300, 301 }, update.Select(m => m.DvObjectId).Distinct());
+            }
+        }
+
+        [Fact]
+        public void Job08_ShowAllColumnsShowsAndHidesTheHiddenColumns()
+        {
+            Func<DataGridView, IEnumerable<string>> visible = grid => grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToList();
+            var check = All(Window).OfType<CheckBox>().Single(c => c.Text == "Alle Spalten anzeigen?");
+
+            check.Checked = true;
+            Assert.Equal(new[] { "Link", "Betreff", "Gesendet", "Absender", "Mail MessageID" }, visible(Emails));
+            Assert.Equal(new[] { "Link", "Name", "dv ObjectId", "dv ObjectTyp Id" }, visible(Workspaces));
+
+            check.Checked = false;
+            Assert.Equal(new[] { "Link", "Betreff" }, visible(Emails));
+            Assert.Equal(new[] { "Link", "Name" }, visible(Workspaces));
+        }
+
+        [Fact]
+        public void Job09_EditConfigurationSavesTheFile()
+        {
+            Window.InitDocuvita("anna", "geheim");
+            KeepConfiguration(() =>
+            {
+                Answer(() => Click("Bearbeiten"), dialog =>
+                {
+                    ((Config)Find<PropertyGrid>(dialog, "grdConfiguration").SelectedObject).FolderName = "Posteingang";
+                    dialog.AcceptButton.PerformClick();
+                });
+
+                Assert.Equal("Posteingang", Config.Load(ConfigPath).FolderName);
+                Assert.Equal(30, Config.Load(ConfigPath).EMailObjectId);
+            });
+        }
+
+        [Fact]
+        public void Job10_ImportCopiesTheChosenFile_ExportCopiesToTheChosenFileAndFailsWhenItExists()
+        {
+            Window.InitDocuvita("anna", "geheim");
+            var chosen = Path.Combine(Path.GetTempPath(), "link2mail-" + Guid.NewGuid() + ".config");
+            new Config { DvServerAddress = "docuvita.json", FolderName = "Import" }.Save(chosen);
+            var exported = chosen.Replace(".config", ".export.config");
+            KeepConfiguration(() =>
+            {
+                Assert.Equal("Import Erfolgreich", Answer(() => Click("Import"), FileName(chosen)).Last());
+                Assert.Equal("Import", Config.Load(ConfigPath).FolderName);
+
+                Assert.Equal("Export Erfolgreich", Answer(() => Click("Export"), FileName(exported)).Last());
+                Assert.Equal(File.ReadAllText(ConfigPath), File.ReadAllText(exported));
+
+                Assert.Equal("Export Fehler", Answer(() => Click("Export"), FileName(exported)).Last());
+            });
+        }
+
+        [Fact]
+        public void Last_ClosingTheWindowLogsOutAndDeletesTheStartupFile()
+        {
+            var startupFile = (string)Call(Window, "CreateInitFileName");
+            Window.InitDocuvita("anna", "geheim");
+            Assert.True(File.Exists(startupFile));
+
+            Window.Close();
+
+            Assert.False(File.Exists(startupFile));
+            Assert.False(Get<Docuvita>(Window, "dv").IsAdmin);
+        }
+    }
+}
