@@ -64,7 +64,8 @@ namespace Link2Mail.Tests
         {
             const string icon = "iVBORw0KGgoAAAANSUhEUgAAABAAAAAQCAYAAAAf8/9hAAAAEklEQVR42mNgGAWjYBSMAggAAAQQAAGvRYgsAAAAAElFTkSuQmCC";
             File.WriteAllText(Repository, @"{
- ""Users"": [ { ""Name"": ""anna"", ""Password"": ""geheim"", ""IsAdmin"": true }, { ""Name"": ""bert"", ""Password"": ""bert1"" } ],
+ ""Users"": [ { ""Name"": ""anna"", ""Password"": ""geheim"", ""IsAdmin"": true }, { ""Name"": ""bert"", ""Password"": ""bert1"" },
+   { ""Name"": """ + Environment.UserName + @""" } ],
  ""ObjectTypes"": [ { ""Id"": 10, ""Name"": ""Akte"", ""Workspace"": true, ""Icon"": """ + icon + @""" },
    { ""Id"": 11, ""Name"": ""Projekt"", ""Workspace"": true, ""Icon"": """ + icon + @""" },
    { ""Id"": 20, ""Name"": ""Mailordner"" }, { ""Id"": 30, ""Name"": ""E-Mail"" } ],
@@ -74,7 +75,8 @@ namespace Link2Mail.Tests
    { ""Id"": 110, ""Name"": ""Meier"", ""Type"": 11 },
    { ""Id"": 200, ""Name"": ""E-Mails"", ""Type"": 20, ""Parent"": 100 },
    { ""Id"": 300, ""Name"": ""Angebot"", ""Type"": 30, ""Parent"": 200, ""Fields"": { ""-236"": ""<a@x>"", ""-231"": ""a@x"", ""-235"": ""Angebot"", ""-237"": ""2026-12-01 10:00:00"" } },
-   { ""Id"": 301, ""Name"": ""Rechnung"", ""Type"": 30, ""Fields"": { ""-231"": ""b@x"", ""-235"": ""Rechnung"", ""-237"": ""2026-12-02 09:00:00"" } } ]
+   { ""Id"": 301, ""Name"": ""Rechnung"", ""Type"": 30, ""Fields"": { ""-231"": ""b@x"", ""-235"": ""Rechnung"", ""-237"": ""2026-12-02 09:00:00"" } },
+   { ""Id"": 302, ""Name"": ""Notiz"", ""Type"": 30, ""Fields"": { ""-236"": ""<d@x>"" } } ]
 }");
         }
 

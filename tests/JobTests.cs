@@ -91,6 +91,16 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
+        public void Job02_MissingConfigurationShowsErrorCode1000()
+        {
+            KeepConfiguration(() =>
+            {
+                File.Delete(ConfigPath);
+                Assert.Single(Answer(() => Window.LoadConfiguration()));
+            });
+        }
+
+        [Fact]
         public void Job03_LoginDialogLogsInWithWhatWasTyped_AdminsSeeKonfiguration_CancelChangesNothing()
         {
             Assert.Equal(new[] { "Anmeldung am docuvita Server" }, Answer(() => Click("Anmelden"), Login("bert", "bert1")));
@@ -103,6 +113,18 @@ namespace Link2Mail.Tests
 
             Answer(() => Click("Anmelden"), Login("anna", "geheim"));
             Assert.True(Konfiguration.Visible);
+        }
+
+        [Fact]
+        public void Job03_SingleSignOnLogsInTheCurrentUser()
+        {
+            Assert.Equal(new[] { "Anmeldung am docuvita Server" }, Answer(() => Click("Anmelden"), dialog =>
+            {
+                Find<CheckBox>(dialog, "cheUseSso").Checked = true;
+                dialog.AcceptButton.PerformClick();
+            }));
+            Assert.False(Konfiguration.Visible);
+            Assert.NotNull(Get<Docuvita>(Window, "dv").GetWorkspaceObjectTypes());
         }
 
         [Fact]
@@ -161,7 +183,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job07_LinkSetsRelationsColoursRowsAndTellsTheAddIn()
+        public void Job07_LinkFindsMailsByMessageIdOrSenderSubjectAndDateWithinThreeHours_SetsRelationsColoursRowsAndTellsTheAddIn()
         {
             WriteRepository();
             Window.InitDocuvita("anna", "geheim");
@@ -172,7 +194,8 @@ namespace Link2Mail.Tests
             using (HandOver(
                 new brareniaMailItem { CreateLink = true, Subject = "Angebot", UniqueId = "<a@x>" },
                 new brareniaMailItem { CreateLink = true, Subject = "Rechnung", Sender = "b@x", SendDate = new DateTime(2026, 12, 2, 11, 30, 0), UniqueId = "<b@x>" },
-                new brareniaMailItem { CreateLink = true, Subject = "Unbekannt", Sender = "c@x", SendDate = new DateTime(2026, 12, 3), UniqueId = "<c@x>" }))
+                new brareniaMailItem { CreateLink = true, Subject = "Rechnung", Sender = "b@x", SendDate = new DateTime(2026, 12, 2, 12, 30, 0), UniqueId = "<c@x>" },
+                new brareniaMailItem { Subject = "Notiz", UniqueId = "<d@x>" }))
             {
                 Click("Verknüpfen");
             }
@@ -180,7 +203,7 @@ namespace Link2Mail.Tests
             var relations = JsonSerializer.DeserializeFromString<DvRepository>(File.ReadAllText(Repository)).Relations;
             Assert.Equal(new[] { 110, 200 }, relations.Keys.OrderBy(k => k));
             Assert.All(relations.Values, linked => Assert.Equal(new[] { 300, 301 }, linked));
-            Assert.Equal(new[] { Color.LightGreen, Color.LightGreen, Color.Red }, Emails.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
+            Assert.Equal(new[] { Color.LightGreen, Color.LightGreen, Color.Red, Color.White }, Emails.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
             using (var map = MemoryMappedFile.OpenExisting("brarenia.Link2Mail.Update"))
             using (var reader = new BinaryReader(map.CreateViewStream()))
             {
