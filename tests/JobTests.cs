@@ -169,7 +169,7 @@ namespace Link2Mail.Tests
 
             ergaenzen.Checked = false;
             Search(0, "");
-            Assert.Equal("Es wurde kein Suchbegriff eingetragen", Get<BarStaticItem>(Window, "barStaticItem1").Caption);
+            Assert.Equal("Es wurde kein Suchbegriff eingetragen", All(Get<RibbonStatusBar>(Window, "ribbonStatusBar")).Single().Text);
             Assert.Equal(4, Column(Workspaces, 2).Count());
         }
 
