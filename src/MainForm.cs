@@ -206,6 +206,7 @@ namespace brarenia.LinkToMail.Gui
             {
                 _Log.WarnFormat("Error on loading configuration file. Programm will be closed.");
                 MessageBox.Show("Program wird mit Fehlercode 1000 beendet.");
+                Environment.Exit(1000);
             }
         }
 
@@ -890,17 +891,29 @@ namespace brarenia.LinkToMail.Gui
                     {
 
                         _Log.Debug("Synchronization file found. Start reading.");
-                        Mutex mut = Mutex.OpenExisting(mutexName);
-                        mut.WaitOne();
-                        string file = File.ReadAllText(outpath);
-                        mailItems = JsonSerializer.DeserializeFromString<List<brareniaMailItem>>(file);
-                        _Log.Debug("File successful deserialize");
-                        dgvEmails.DataSource = mailItems;
-                        dgvEmails.Update();
-                        File.Delete(outpath);
+                        using (Mutex mut = Mutex.OpenExisting(mutexName))
+                        {
+                            mut.WaitOne();
+                            try
+                            {
+                                string file = File.ReadAllText(outpath);
+                                var items = JsonSerializer.DeserializeFromString<List<brareniaMailItem>>(file);
+                                _Log.Debug("File successful deserialize");
+                                dgvEmails.BeginInvoke((MethodInvoker)delegate
+                                {
+                                    mailItems = items;
+                                    dgvEmails.DataSource = mailItems;
+                                    dgvEmails.Update();
+                                });
+                                File.Delete(outpath);
 
-                        _Log.Debug("Synchronization file successful delete.");
-                        mut.ReleaseMutex();
+                                _Log.Debug("Synchronization file successful delete.");
+                            }
+                            finally
+                            {
+                                mut.ReleaseMutex();
+                            }
+                        }
                     }
                 }
                 catch (Exception exc)
@@ -935,25 +948,31 @@ namespace brarenia.LinkToMail.Gui
                     mut.WaitOne();
                 }
 
-                List<int> foundLinkDestination = FoundLinkDestination();
-                var foundLinkSource = FoundLinkSource();
-
-                HighlightRow();
-                foreach (var id in foundLinkDestination)
+                try
                 {
-                    dv.SetObjectRelation(id, foundLinkSource);
-                    foreach(var objectID in foundLinkSource)
-                    {
-                        update.Add(mailItems.Where(x => x.DvObjectId == objectID).First());
-                    }
+                    List<int> foundLinkDestination = FoundLinkDestination();
+                    var foundLinkSource = FoundLinkSource();
 
-                    foreach (var linkedId in foundLinkSource)
+                    HighlightRow();
+                    foreach (var id in foundLinkDestination)
                     {
-                        HighlightRow(linkedId);
+                        dv.SetObjectRelation(id, foundLinkSource);
+                        foreach(var objectID in foundLinkSource)
+                        {
+                            update.Add(mailItems.Where(x => x.DvObjectId == objectID).First());
+                        }
+
+                        foreach (var linkedId in foundLinkSource)
+                        {
+                            HighlightRow(linkedId);
+                        }
                     }
+                    dgvEmails.Refresh();
                 }
-                dgvEmails.Refresh();
-                mut.ReleaseMutex();
+                finally
+                {
+                    mut.ReleaseMutex();
+                }
             }
             catch (Exception exc)
             {
@@ -1017,20 +1036,24 @@ namespace brarenia.LinkToMail.Gui
                     mutT.WaitOne();
                 }
 
-                using (MemoryMappedViewStream stream = mmfUpdate.CreateViewStream())
+                try
                 {
-                    BinaryWriter writer = new BinaryWriter(stream);
-                    writer.Write(JsonSerializer.SerializeToString(updateList));
-                    _Log.DebugFormat("Successfully write file {0}", mmFileUpdate);
+                    using (MemoryMappedViewStream stream = mmfUpdate.CreateViewStream())
+                    {
+                        BinaryWriter writer = new BinaryWriter(stream);
+                        writer.Write(JsonSerializer.SerializeToString(updateList));
+                        _Log.DebugFormat("Successfully write file {0}", mmFileUpdate);
+                    }
+                }
+                finally
+                {
+                    mutT.ReleaseMutex();
                 }
 
-
-
-                mutT.ReleaseMutex();
-
             }
-            catch (FileNotFoundException)
+            catch (Exception exc)
             {
+                _Log.Warn(exc.Message);
             }
 
 

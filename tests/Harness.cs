@@ -30,6 +30,13 @@ namespace Link2Mail.Tests
 
         public static MainForm Window => form ?? (form = CreateBehindLicense());
 
+        /// <summary>The window made in a process of its own, for the test of a start that ends the program.</summary>
+        [STAThread]
+        static void Main()
+        {
+            Answer(() => Window.Hide());
+        }
+
         private static MainForm CreateBehindLicense()
         {
             WriteRepository();

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.MemoryMappedFiles;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using brarenia.LinkToMail.Contract;
 using brarenia.LinkToMail.Gui.Properties;
@@ -50,16 +52,25 @@ namespace Link2Mail.Tests
             Get<BarEditItem>(Window, "txtSearchValue").EditValue = term;
         }
 
+        private static string HandOverFile => ((string)Call(Window, "CreateInitFileName")).Replace("startup.temp", "createLink.lst");
+
         /// <summary>The add-in's side: it writes createLink.lst while holding the mutex, and keeps the mutex.</summary>
         private static Mutex HandOver(params brareniaMailItem[] mails)
         {
-            var file = ((string)Call(Window, "CreateInitFileName")).Replace("startup.temp", "createLink.lst");
+            var file = HandOverFile;
             var mutex = new Mutex(false, "brarenia.Link2Mail");
-            mutex.WaitOne();
+            Assert.True(mutex.WaitOne(10000));
             File.WriteAllText(file, JsonSerializer.SerializeToString(mails.ToList()));
             mutex.ReleaseMutex();
             Assert.True(WaitFor(() => !File.Exists(file) && Column(Emails, 4).Count() == mails.Length));
             return mutex;
+        }
+
+        /// <summary>Whether another thread, as the add-in does, can take the mutex.</summary>
+        private static bool Free(string mutexName)
+        {
+            using (var mutex = Mutex.OpenExisting(mutexName))
+                return Task.Run(() => { var free = mutex.WaitOne(3000); if (free) mutex.ReleaseMutex(); return free; }).Result;
         }
 
         private static void KeepConfiguration(Action job)
@@ -91,12 +102,16 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job02_MissingConfigurationShowsErrorCode1000()
+        public void Job02_MissingConfigurationShowsErrorCode1000AndEndsTheProgramWithIt()
         {
             KeepConfiguration(() =>
             {
                 File.Delete(ConfigPath);
-                Assert.Single(Answer(() => Window.LoadConfiguration()));
+                using (var program = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Harness).Assembly.Location + "\"") { UseShellExecute = false }))
+                {
+                    Assert.True(program.WaitForExit(60000));
+                    Assert.Equal(1000 % 256, program.ExitCode); // Linux keeps 8 bits of it
+                }
             });
         }
 
@@ -174,11 +189,24 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job06_MailsHandedOverByTheAddInAppearInTheGrid()
+        public void Job06_MailsHandedOverByTheAddInAppearInTheGridOnTheWindowsThread_AFileOfNoMailsLeavesTheMutexFree()
         {
+            var rebound = new List<Thread>();
+            EventHandler record = (s, e) => rebound.Add(Thread.CurrentThread);
+            Emails.DataSourceChanged += record;
             using (HandOver(new brareniaMailItem { Subject = "Angebot", UniqueId = "<a@x>" }, new brareniaMailItem { Subject = "Rechnung", UniqueId = "<b@x>" }))
             {
+                Emails.DataSourceChanged -= record;
                 Assert.Equal(new object[] { "Angebot", "Rechnung" }, Column(Emails, 1));
+                Assert.Equal(new[] { Thread.CurrentThread }, rebound);
+
+                try
+                {
+                    File.WriteAllText(HandOverFile, "[\"Angebot\"]");
+                    Thread.Sleep(2000);
+                    Assert.True(Free("brarenia.Link2Mail"));
+                }
+                finally { File.Delete(HandOverFile); }
             }
         }
 
@@ -211,6 +239,32 @@ namespace Link2Mail.Tests
                 Assert.Equal(new[] { "<a@x>", "<b@x>" }, update.Select(m => m.UniqueId).Distinct());
                 Assert.Equal(new[] { 300, 301 }, update.Select(m => m.DvObjectId).Distinct());
             }
+        }
+
+        [Fact]
+        public void Job07_ServerErrorOrAnUpdateListTooLongForTheAddInsMapLeavesBothMutexesFree()
+        {
+            WriteRepository();
+            Window.InitDocuvita("anna", "geheim");
+            Get<BarCheckItem>(Window, "cheAddWorkspaceObjects").Checked = false;
+            Search(10, "Schulz");
+            Workspaces.Rows[0].Cells[0].Value = true;
+            File.WriteAllText(Repository, File.ReadAllText(Repository).Replace(@"{ ""Id"": 101, ""Name"": ""Schulz"", ""Type"": 10 },", ""));
+            using (HandOver(new brareniaMailItem { CreateLink = true, Subject = "Angebot", UniqueId = "<a@x>" }))
+            {
+                Click("Verknüpfen");
+                Assert.True(Free("brarenia.Link2Mail"));
+            }
+
+            WriteRepository();
+            Search(10, "Meier");
+            Workspaces.Rows[0].Cells[0].Value = true;
+            using (HandOver(new brareniaMailItem { CreateLink = true, Subject = new string('x', 20000), UniqueId = "<a@x>" }))
+            {
+                Click("Verknüpfen");
+                Assert.True(Free("brarenia.Link2Mail"));
+            }
+            Assert.True(Free("brarenia.Link2Mail.Update"));
         }
 
         [Fact]
