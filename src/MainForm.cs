@@ -275,11 +275,9 @@ namespace brarenia.LinkToMail.Gui
         /// <returns></returns>
         protected internal Image ByteArrayToImage(byte[] byteArrayIn)
         {
-            using (MemoryStream ms = new MemoryStream(byteArrayIn))
-            {
-                System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
-                return returnImage;
-            }
+            MemoryStream ms = new MemoryStream(byteArrayIn);
+            System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
+            return returnImage;
         }
 
         private void UpdateWorkspaceComboBox(List<dtoObjecttypes> objList)
@@ -726,7 +724,7 @@ namespace brarenia.LinkToMail.Gui
             {
                 try
                 {
-                    File.Copy(configFilePath, sf.FileName);
+                    File.Copy(configFilePath, sf.FileName, true);
                     MessageBox.Show("Die Konfigurationsdatei wurde erfolgreich exportiert.", "Export Erfolgreich", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception exc)
@@ -978,7 +976,7 @@ namespace brarenia.LinkToMail.Gui
             {
                 _Log.Warn(exc.Message);
             }
-            WriteLinkValues(update);
+            WriteLinkValues(update.Distinct().ToList());
 
             this.UseWaitCursor = false;
         }
@@ -1073,7 +1071,7 @@ namespace brarenia.LinkToMail.Gui
         private void tiDisposeMmfLink_Elapsed(object sender, ElapsedEventArgs e)
         {
             mmfUpdate.Dispose();
-            tiDisposeMmf.Dispose();
+            ((Timer)sender).Dispose();
         }
 
         #region Windows Form Designer generated code

@@ -300,12 +300,13 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job10_ImportCopiesTheChosenFile_ExportCopiesToTheChosenFileAndFailsWhenItExists()
+        public void Job10_ImportCopiesTheChosenFile_ExportCopiesOverTheChosenFile()
         {
             Window.InitDocuvita("anna", "geheim");
             var chosen = Path.Combine(Path.GetTempPath(), "link2mail-" + Guid.NewGuid() + ".config");
             new Config { DvServerAddress = "docuvita.json", FolderName = "Import" }.Save(chosen);
             var exported = chosen.Replace(".config", ".export.config");
+            File.WriteAllText(exported, "alt");
             KeepConfiguration(() =>
             {
                 Assert.Equal("Import Erfolgreich", Answer(() => Click("Import"), FileName(chosen)).Last());
@@ -313,8 +314,6 @@ namespace Link2Mail.Tests
 
                 Assert.Equal("Export Erfolgreich", Answer(() => Click("Export"), FileName(exported)).Last());
                 Assert.Equal(File.ReadAllText(ConfigPath), File.ReadAllText(exported));
-
-                Assert.Equal("Export Fehler", Answer(() => Click("Export"), FileName(exported)).Last());
             });
         }
 
