@@ -221,7 +221,7 @@ namespace brarenia.LinkToMail.Gui
 
                 foreach (DataGridViewRow r in dgvEmails.Rows)
                 {
-                    if ((string)r.Cells[4].Value == mailItems.Where(x => x.DvObjectId == id).First().UniqueId)
+                    if (r.DataBoundItem == mailItems.Where(x => x.DvObjectId == id).First())
                     {
                         r.DefaultCellStyle.BackColor = Color.LightGreen;
                         return;

@@ -221,8 +221,8 @@ namespace Link2Mail.Tests
                 row.Cells[0].Value = true;
             using (HandOver(
                 new brareniaMailItem { CreateLink = true, Subject = "Angebot", UniqueId = "<a@x>" },
-                new brareniaMailItem { CreateLink = true, Subject = "Rechnung", Sender = "b@x", SendDate = new DateTime(2026, 12, 2, 11, 30, 0), UniqueId = "<b@x>" },
-                new brareniaMailItem { CreateLink = true, Subject = "Rechnung", Sender = "b@x", SendDate = new DateTime(2026, 12, 2, 12, 30, 0), UniqueId = "<c@x>" },
+                new brareniaMailItem { CreateLink = true, Subject = "Rechnung", Sender = "b@x", SendDate = new DateTime(2026, 12, 2, 12, 30, 0) },
+                new brareniaMailItem { CreateLink = true, Subject = "Rechnung", Sender = "b@x", SendDate = new DateTime(2026, 12, 2, 11, 30, 0) },
                 new brareniaMailItem { Subject = "Notiz", UniqueId = "<d@x>" }))
             {
                 Click("Verknüpfen");
@@ -231,12 +231,12 @@ namespace Link2Mail.Tests
             var relations = JsonSerializer.DeserializeFromString<DvRepository>(File.ReadAllText(Repository)).Relations;
             Assert.Equal(new[] { 110, 200 }, relations.Keys.OrderBy(k => k));
             Assert.All(relations.Values, linked => Assert.Equal(new[] { 300, 301 }, linked));
-            Assert.Equal(new[] { Color.LightGreen, Color.LightGreen, Color.Red, Color.White }, Emails.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
+            Assert.Equal(new[] { Color.LightGreen, Color.Red, Color.LightGreen, Color.White }, Emails.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
             using (var map = MemoryMappedFile.OpenExisting("brarenia.Link2Mail.Update"))
             using (var reader = new BinaryReader(map.CreateViewStream()))
             {
                 var update = JsonSerializer.DeserializeFromString<List<brareniaMailItem>>(reader.ReadString());
-                Assert.Equal(new[] { "<a@x>", "<b@x>" }, update.Select(m => m.UniqueId).Distinct());
+                Assert.Equal(new[] { "<a@x>", null }, update.Select(m => m.UniqueId).Distinct());
                 Assert.Equal(new[] { 300, 301 }, update.Select(m => m.DvObjectId).Distinct());
             }
         }
