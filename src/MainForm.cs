@@ -114,12 +114,12 @@ namespace brarenia.LinkToMail.Gui
 
         private string CreateInitFileName()
         {
-            var intipath = string.Format("{0}\\Sample Vendor\\brarenia.Link2Mail", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
-            if (!Directory.Exists(intipath))
+            var initPath = string.Format("{0}\\Sample Vendor\\brarenia.Link2Mail", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
+            if (!Directory.Exists(initPath))
             {
-                Directory.CreateDirectory(intipath);
+                Directory.CreateDirectory(initPath);
             }
-            return string.Format("{0}\\startup.temp", intipath);
+            return string.Format("{0}\\startup.temp", initPath);
         }
 
         /// <summary>
@@ -275,9 +275,7 @@ namespace brarenia.LinkToMail.Gui
         /// <returns></returns>
         protected internal Image ByteArrayToImage(byte[] byteArrayIn)
         {
-            MemoryStream ms = new MemoryStream(byteArrayIn);
-            System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(new MemoryStream(byteArrayIn));
         }
 
         private void UpdateWorkspaceComboBox(List<dtoObjecttypes> objList)
@@ -291,24 +289,24 @@ namespace brarenia.LinkToMail.Gui
 
             RepositoryItemImageComboBox rim = new RepositoryItemImageComboBox();
 
-            ImageComboBoxItem item1 = new ImageComboBoxItem();
-            item1.Value = 0;
-            item1.Description = "Suchen (Arbeitsmappen)";
-            item1.ImageIndex = ic.Images.IndexOf(ic.Images["Empty"]);
-            rim.Items.Add(item1);
+            ImageComboBoxItem item = new ImageComboBoxItem();
+            item.Value = 0;
+            item.Description = "Suchen (Arbeitsmappen)";
+            item.ImageIndex = ic.Images.IndexOf(ic.Images["Empty"]);
+            rim.Items.Add(item);
 
             foreach (var obj in objList)
             {
 
-                item1 = new ImageComboBoxItem();
+                item = new ImageComboBoxItem();
 
                 ic.AddImage(ByteArrayToImage(obj.Icon), obj.Name);
 
 
-                item1.Value = obj.Objecttypeid;
-                item1.Description = obj.Name;
-                item1.ImageIndex = ic.Images.IndexOf(ic.Images[obj.Name]);
-                rim.Items.Add(item1);
+                item.Value = obj.Objecttypeid;
+                item.Description = obj.Name;
+                item.ImageIndex = ic.Images.IndexOf(ic.Images[obj.Name]);
+                rim.Items.Add(item);
             }
 
 
@@ -352,8 +350,8 @@ namespace brarenia.LinkToMail.Gui
             }
 
 
-            dgvWorkspaceObjects.DataSource = null; ;
-            dgvWorkspaceObjects.DataSource = wsObjects; ;
+            dgvWorkspaceObjects.DataSource = null;
+            dgvWorkspaceObjects.DataSource = wsObjects;
             dgvWorkspaceObjects.Update();
 
 
@@ -838,7 +836,7 @@ namespace brarenia.LinkToMail.Gui
 
         }
 
-        private void MainForm2_FormClosed(object sender, FormClosedEventArgs e)
+        private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
@@ -883,8 +881,8 @@ namespace brarenia.LinkToMail.Gui
 
                 try
                 {
-                    var intipath = string.Format("{0}\\Sample Vendor\\brarenia.Link2Mail", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
-                    var outpath = string.Format("{0}\\createLink.lst", intipath);
+                    var initPath = string.Format("{0}\\Sample Vendor\\brarenia.Link2Mail", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
+                    var outpath = string.Format("{0}\\createLink.lst", initPath);
                     if (File.Exists(outpath))
                     {
 
@@ -1018,16 +1016,16 @@ namespace brarenia.LinkToMail.Gui
             try
             {
                 var mmFileUpdate = mmFile + ".Update";
-                var mutextNameUpdate = mutexName + ".Update";
+                var mutexNameUpdate = mutexName + ".Update";
 
                 mmfUpdate = MemoryMappedFile.CreateOrOpen(mmFileUpdate, 10000, MemoryMappedFileAccess.ReadWriteExecute);
 
                 Mutex mutT;
-                bool existingT = Mutex.TryOpenExisting(mutextNameUpdate, out mutT);
+                bool existingT = Mutex.TryOpenExisting(mutexNameUpdate, out mutT);
 
                 if (!existingT)
                 {
-                    mutT = new Mutex(true, mutextNameUpdate, out existingT);
+                    mutT = new Mutex(true, mutexNameUpdate, out existingT);
                 }
                 else
                 {
@@ -1627,7 +1625,7 @@ namespace brarenia.LinkToMail.Gui
             this.Ribbon = this.ribbon;
             this.StatusBar = this.ribbonStatusBar;
             this.Text = "docuvita Link2Mail";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm2_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemImageComboBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
