@@ -13,7 +13,7 @@ using DevExpress.XtraBars.Ribbon;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
-[assembly: TestCaseOrderer("Link2Mail.Tests.ByName", "Link2Mail.Tests")]
+[assembly: TestCaseOrderer("Link2Mail.Tests.InWrittenOrder", "Link2Mail.Tests")]
 
 namespace Link2Mail.Tests
 {
@@ -172,12 +172,12 @@ namespace Link2Mail.Tests
         }
     }
 
-    /// <summary>Runs the tests by name: the closing test, which ends the window, last.</summary>
-    public class ByName : Xunit.Sdk.ITestCaseOrderer
+    /// <summary>Runs the tests in the order they are written: the closing test, which ends the window, last.</summary>
+    public class InWrittenOrder : Xunit.Sdk.ITestCaseOrderer
     {
         public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : Xunit.Abstractions.ITestCase
         {
-            return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+            return testCases.OrderBy(t => ((Xunit.Abstractions.IReflectionMethodInfo)t.TestMethod.Method).MethodInfo.MetadataToken);
         }
     }
 }

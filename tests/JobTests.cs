@@ -80,14 +80,14 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job01_LicenceCheckRefuses()
+        public void LicenceCheckRefuses()
         {
             Assert.False((bool)Call(Window, "CheckLicense"));
             Assert.Equal("", Settings.Default.ActivationKey);
         }
 
         [Fact]
-        public void Job02_StartupLoadsConfigurationLogsInAndFillsTheTypeCombo()
+        public void StartupLoadsConfigurationLogsInAndFillsTheTypeCombo()
         {
             Assert.Equal(30, Get<Config>(Window, "config").EMailObjectId);
             Assert.Equal(new[] { "brarenia.Link2Mail", "brarenia.Link2Mail" }, new[] { Get<string>(Window, "mmFile"), Get<string>(Window, "mutexName") });
@@ -102,7 +102,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job02_MissingConfigurationShowsErrorCode1000AndEndsTheProgramWithIt()
+        public void MissingConfigurationShowsErrorCode1000AndEndsTheProgramWithIt()
         {
             KeepConfiguration(() =>
             {
@@ -116,7 +116,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job03_LoginDialogLogsInWithWhatWasTyped_AdminsSeeKonfiguration_CancelChangesNothing()
+        public void LoginDialogLogsInWithWhatWasTyped_AdminsSeeKonfiguration_CancelChangesNothing()
         {
             Assert.Equal(new[] { "Anmeldung am docuvita Server" }, Answer(() => Click("Anmelden"), Login("bert", "bert1")));
             Assert.False(Konfiguration.Visible);
@@ -131,7 +131,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job03_SingleSignOnLogsInTheCurrentUser()
+        public void SingleSignOnLogsInTheCurrentUser()
         {
             Assert.Equal(new[] { "Anmeldung am docuvita Server" }, Answer(() => Click("Anmelden"), dialog =>
             {
@@ -143,7 +143,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job03_WrongPasswordShowsTheErrorAndGivesNoSession()
+        public void WrongPasswordShowsTheErrorAndGivesNoSession()
         {
             var titles = Answer(() => Click("Anmelden"), Login("anna", "falsch"));
 
@@ -152,7 +152,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job04_LogOutEmptiesTheListAndTheComboAndHidesKonfiguration()
+        public void LogOutEmptiesTheListAndTheComboAndHidesKonfiguration()
         {
             Window.InitDocuvita("anna", "geheim");
             Search(0, "Meier");
@@ -166,7 +166,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job05_SearchInOneTypeOrAllTypes_ErgaenzenKeepsEarlierHits_EmptyTermOnlySetsStatus()
+        public void SearchInOneTypeOrAllTypes_ErgaenzenKeepsEarlierHits_EmptyTermOnlySetsStatus()
         {
             Window.InitDocuvita("anna", "geheim");
             var ergaenzen = Get<BarCheckItem>(Window, "cheAddWorkspaceObjects");
@@ -189,7 +189,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job06_MailsHandedOverByTheAddInAppearInTheGridOnTheWindowsThread_AFileOfNoMailsLeavesTheMutexFree()
+        public void MailsHandedOverByTheAddInAppearInTheGridOnTheWindowsThread_AFileOfNoMailsLeavesTheMutexFree()
         {
             var rebound = new List<Thread>();
             EventHandler record = (s, e) => rebound.Add(Thread.CurrentThread);
@@ -211,7 +211,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job07_LinkFindsMailsByMessageIdOrSenderSubjectAndDateWithinThreeHours_SetsRelationsColoursRowsAndTellsTheAddIn()
+        public void LinkFindsMailsByMessageIdOrSenderSubjectAndDateWithinThreeHours_SetsRelationsColoursRowsAndTellsTheAddIn()
         {
             WriteRepository();
             Window.InitDocuvita("anna", "geheim");
@@ -242,7 +242,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job07_ServerErrorOrAnUpdateListTooLongForTheAddInsMapLeavesBothMutexesFree()
+        public void ServerErrorOrAnUpdateListTooLongForTheAddInsMapLeavesBothMutexesFree()
         {
             WriteRepository();
             Window.InitDocuvita("anna", "geheim");
@@ -268,7 +268,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job08_ShowAllColumnsShowsAndHidesTheHiddenColumns()
+        public void ShowAllColumnsShowsAndHidesTheHiddenColumns()
         {
             Func<DataGridView, IEnumerable<string>> visible = grid => grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToList();
             var check = All(Window).OfType<CheckBox>().Single(c => c.Text == "Alle Spalten anzeigen?");
@@ -283,7 +283,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job09_EditConfigurationSavesTheFile()
+        public void EditConfigurationSavesTheFile()
         {
             Window.InitDocuvita("anna", "geheim");
             KeepConfiguration(() =>
@@ -300,7 +300,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Job10_ImportCopiesTheChosenFile_ExportCopiesOverTheChosenFile()
+        public void ImportCopiesTheChosenFile_ExportCopiesOverTheChosenFile()
         {
             Window.InitDocuvita("anna", "geheim");
             var chosen = Path.Combine(Path.GetTempPath(), "link2mail-" + Guid.NewGuid() + ".config");
@@ -318,7 +318,7 @@ namespace Link2Mail.Tests
         }
 
         [Fact]
-        public void Last_ClosingTheWindowLogsOutAndDeletesTheStartupFile()
+        public void ClosingTheWindowLogsOutAndDeletesTheStartupFile()
         {
             var startupFile = (string)Call(Window, "CreateInitFileName");
             Window.InitDocuvita("anna", "geheim");
